@@ -5,7 +5,6 @@ namespace Vaccination_ORCA
 {
 	internal static class Program
 	{
-		//標準入力のタブ区切り(1行目は列見出し)をargs[0]へCSV出力する
 		[STAThread]
 		static int Main(string[] args)
 		{

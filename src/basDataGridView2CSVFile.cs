@@ -10,6 +10,7 @@ namespace Vaccination_ORCA
 		public static int DGV2CSV(DataGridView objDGV, string strWFile)
 		{
 			int functionReturnValue = 0;
+			bool blnRowHeadersVisible = objDGV.RowHeadersVisible;
 
 			try
 			{
@@ -31,12 +32,14 @@ namespace Vaccination_ORCA
                 // GetClipboardContent builds the copy from the current selection without touching
                 // the system clipboard; SelectAll above decides that every cell is included.
                 DataObject DataObj = objDGV.GetClipboardContent();
-                StrebBuffer = DataObj.GetText(TextDataFormat.CommaSeparatedValue);
+                StrebBuffer = DataObj?.GetText(TextDataFormat.CommaSeparatedValue);
 				// false overwrites any existing file; Encoding.Default writes the system ANSI code
 				// page.
-				var StreamObj = new StreamWriter(strWFile, false, Encoding.Default);
-				StreamObj.Write(StrebBuffer);
-				StreamObj.Close();
+				using (var StreamObj = new StreamWriter(strWFile, false, Encoding.Default))
+				{
+					StreamObj.Write(StrebBuffer);
+					StreamObj.Close();
+				}
 				functionReturnValue = 0;
 			}
 			catch (Exception ex)
@@ -49,7 +52,7 @@ namespace Vaccination_ORCA
 			}
             // Runs on success and failure alike, restoring the row headers hidden before the copy
             // so they were left out of the output.
-            objDGV.RowHeadersVisible = true;
+            objDGV.RowHeadersVisible = blnRowHeadersVisible;
 
             //マウスカーソルを元に戻す
             Cursor.Current = Cursors.Default;

@@ -19,16 +19,17 @@ namespace Vaccination_ORCA
 		public void WritesHeaderAndCells()
 		{
 			var objDGV = NewGrid();
+			objDGV.RowHeadersVisible = false;
 			string strFile = Path.GetTempFileName();
 			Assert.Equal(0, basDataGridView2CSVFile.DGV2CSV(objDGV, strFile));
 			string strText = File.ReadAllText(strFile, System.Text.Encoding.Default);
 			Assert.Contains("氏名,接種日", strText);
 			Assert.Contains("山田 太郎,2026/12/01", strText);
-			Assert.True(objDGV.RowHeadersVisible);
+			Assert.False(objDGV.RowHeadersVisible);
 		}
 
 		[Fact]
-		public void MissingFolderShowsWarningAndReturnsMinusOne()
+		public void WarnsOnlyWhenTheFileCannotBeWritten()
 		{
 			var objDGV = NewGrid();
 			string strCaption = null;
@@ -41,6 +42,7 @@ namespace Vaccination_ORCA
 				objTimer.Stop();
 			};
 			objTimer.Start();
+			Assert.Equal(0, basDataGridView2CSVFile.DGV2CSV(new DataGridView(), Path.GetTempFileName()));
 			Assert.Equal(-1, basDataGridView2CSVFile.DGV2CSV(objDGV, "/nonexistent/out.csv"));
 			Assert.Equal("エラー発生:CSV出力", strCaption);
 			Assert.True(objDGV.RowHeadersVisible);
